@@ -1,6 +1,7 @@
 /*
  * Defines the EF Core context with the Tickets and TicketBookings sets, and seeds five tickets
- * into the model so migrations insert them as starting rows. The booking repository creates a new
+ * into the model so EnsureCreated inserts them as starting rows; it stores in the SQLite file
+ * TicketingSolution.db in the working folder. The booking repository creates a new
  * instance for each call and reads or writes through these two sets.
  */
 using Microsoft.EntityFrameworkCore;
@@ -11,6 +12,10 @@ namespace TicketingSolution.Persistence
     {
         public DbSet<Ticket> Tickets { get; set; }
         public DbSet<TicketBooking> TicketBookings { get; set; }
+        protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
+        {
+            optionsBuilder.UseSqlite("Data Source=TicketingSolution.db");
+        }
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             // Seed rows need explicit Ids. Two tickets share the first date and three share the
