@@ -18,6 +18,8 @@ namespace TicketingSolution.Persistence.Repositories
         public void Save(TicketBooking ticketBooking)
         {
             using var context = new TicketingSolutionDbContext();
+            // The tickets come from another context: attached first, they are updated, not inserted.
+            context.Tickets.AttachRange(ticketBooking.BookedTickets);
             context.TicketBookings.Add(ticketBooking);
             foreach( var ticketBooked in ticketBooking.BookedTickets)
             {
