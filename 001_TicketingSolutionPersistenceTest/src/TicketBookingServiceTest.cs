@@ -38,7 +38,7 @@ namespace TicketingSolution.Persistence.Tests
         }
 
         [Fact]
-        public void Should_Return_Available_Services()
+        public void Should_Return_Available_Tickets()
         {
             var service = new TicketBookingService();
             Assert.Equal(new[] { 1, 2 }, service.GetAvailabeTickets(DateTime.Parse("2023-07-08")).Select(t => t.Id).OrderBy(id => id));
