@@ -3,7 +3,7 @@
  * the given ids that are free in one booking, and prints the free tickets again.
  * Run as: dotnet run example.cs -- DATE [TICKET_ID...]
  */
-#:project 002_TicketingSolutionPersistence/src
+#:project TicketingSolution.Persistence
 #:property PublishAot=false
 using TicketingSolution.Domain;
 using TicketingSolution.Persistence;
